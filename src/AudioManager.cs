@@ -37,7 +37,7 @@ public class AudioManager : MonoBehaviour
         if(GameData.GetMusicKey() == 0)
         {
             // Skips Play on a source already playing, so repeated calls don't restart the track.
-            if(musicArray.Length >= 0 && !musicArray[audioNumber].GetComponent<AudioSource>().isPlaying)
+            if(musicArray.Length > 0 && !musicArray[audioNumber].GetComponent<AudioSource>().isPlaying)
             {
                 musicArray[audioNumber].GetComponent<AudioSource>().Play();
             }
